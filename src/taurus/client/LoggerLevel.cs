@@ -1,0 +1,11 @@
+namespace taurus.client
+{
+    public enum LoggerLevel
+    {
+        Debug,
+        Info,
+        Trace,
+        Warn,
+        Error
+    }
+}
