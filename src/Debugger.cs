@@ -62,8 +62,7 @@ public static class Debugger
     }
     public static void LogError(string str, object arg0)
     {
-        string tmp=string.Format(str, arg0);
-        Logger.error(tmp);
+        Logger.error(string.Format(str, arg0));
     }
 
     public static void LogError(string str, object arg0, object arg1)
